@@ -15,12 +15,12 @@ internal class ConfigurableMechanicalPowerData : IModData
         // any other active mod throws here.
         var mod = (ConfigurableMechanicalPowerMod) registrator.ActiveMod;
         int shaftLoadLimitMw = mod.JsonConfig.GetInt("shaft_load_limit_mw");
-        int flywheelStorageMwPerSec = mod.JsonConfig.GetInt("flywheel_storage_mw_sec");
+        int flywheelStorageMwSec = mod.JsonConfig.GetInt("flywheel_storage_mw_sec");
 
         // The shaft limit is a static process-wide value, not a prototype, so it is set outside
         // the prototype database.
         ShaftLoadLimitApplier.Apply(shaftLoadLimitMw);
-        ApplyVanillaFlywheelStorage(registrator, flywheelStorageMwPerSec);
+        ApplyVanillaFlywheelStorage(registrator, flywheelStorageMwSec);
     }
 
     private static void ApplyVanillaFlywheelStorage(ProtoRegistrator registrator, int storageMwSec)
