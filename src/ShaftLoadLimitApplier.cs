@@ -8,14 +8,12 @@ internal static class ShaftLoadLimitApplier
 {
     public static void Apply(int shaftLoadLimitMw)
     {
-        MechPower maxShaftThroughput = MechPower.FromMw(shaftLoadLimitMw);
-
         // Reflection is used because the limit is a static field; GetField returns null if no
         // public static field has this name.
         FieldInfo field = typeof(ShaftManager)
             .GetField("MAX_SHAFT_THROUGHPUT", BindingFlags.Static | BindingFlags.Public);
 
-        field.SetValue(null, maxShaftThroughput);
+        field.SetValue(null, MechPower.FromMw(shaftLoadLimitMw));
         Log.Info($"ConfigurableMechanicalPower: shaft load limit set to {shaftLoadLimitMw} MW");
     }
 }
